@@ -26,13 +26,11 @@ public class BoobmBigGuy : MonoBehaviour
     {
         camAnim = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Animator>();
         anim = GetComponent<Animator>();
+        StartCoroutine(BombTime());
     }
 
     void Update()
     {
-        // A new coroutine starts every frame, so each one that finishes before Destroy takes
-        // effect calls Example again.
-        StartCoroutine(BombTime());
     }
 
     public void Example()

@@ -25,12 +25,12 @@ public class BoombCucumber : MonoBehaviour
  
         camAnim = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Animator>();
         anim = GetComponent<Animator>();
+        StartCoroutine(BombTime());
     }
 
     // Update is called once per frame
     void Update()
     {
-        StartCoroutine(BombTime());
     }
     public void Example()
     {

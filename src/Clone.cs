@@ -182,7 +182,7 @@ public class Clone : MonoBehaviour
     {
         // nexfireTime enforces a four-second cooldown. The wind-down below runs whether or not the
         // push fired.
-        if (HealBarBald.health > 0 && Time.time > nexfireTime)
+        if (HealthBarClone.health > 0 && Time.time > nexfireTime)
         {
             speed = 0;
             
