@@ -17,7 +17,8 @@ public class NooCoins : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // A new coroutine starts every frame. Each one waits 2 s and then clears the NoCoins bool.
+        // A new coroutine starts every frame. Only the one that raised the NoCoins bool clears it,
+        // 2 s later.
         StartCoroutine(nooocoin());
 
 
@@ -25,13 +26,13 @@ public class NooCoins : MonoBehaviour
 
     IEnumerator nooocoin()
     {
-        // Pressing F with fewer than 3 coins raises the bool. A coroutine started later clears it.
+        // Pressing F with fewer than 3 coins raises the bool.
         if (Input.GetKeyDown(KeyCode.F) && Couns.coin < 3)
         {
             anim.SetBool("NoCoins", true);
-        }
 
-        yield return new WaitForSeconds(2);
-        anim.SetBool("NoCoins", false);
+            yield return new WaitForSeconds(2);
+            anim.SetBool("NoCoins", false);
+        }
     }
 }

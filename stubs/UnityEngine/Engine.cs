@@ -1,7 +1,7 @@
-// Host side, not Unity's: does the engine's part for the example and the tests. It builds scenes,
-// runs frames, presses keys and sets inspector fields. A frame runs, in Unity's order: the Starts
-// due, FixedUpdate, the trigger messages, Update, the Invokes and coroutines due, then the
-// destroys and the scene load asked for.
+// Stands in for the Unity engine, host side (none of this is Unity's API): does the engine's part
+// for the example and the tests. It builds scenes, runs frames, presses keys and sets inspector
+// fields. A frame runs, in Unity's order: the Starts due, FixedUpdate, the trigger messages,
+// Update, the Invokes and coroutines due, then the destroys and the scene load asked for.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

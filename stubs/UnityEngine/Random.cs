@@ -12,13 +12,5 @@ namespace UnityEngine
         {
             return max <= min ? min : random.Next(min, max);
         }
-
-        /// <summary>
-        /// A number from min to max, both included.
-        /// </summary>
-        public static float Range(float min, float max)
-        {
-            return min + (float)random.NextDouble() * (max - min);
-        }
     }
 }

@@ -53,10 +53,5 @@ namespace UnityEngine
         {
             return new Vector2(v.x, v.y);
         }
-
-        public override string ToString()
-        {
-            return $"({x:F2}, {y:F2})";
-        }
     }
 }

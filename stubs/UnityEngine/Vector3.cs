@@ -28,10 +28,5 @@ namespace UnityEngine
         {
             return new Vector3(v.x * d, v.y * d, v.z * d);
         }
-
-        public override string ToString()
-        {
-            return $"({x:F2}, {y:F2}, {z:F2})";
-        }
     }
 }

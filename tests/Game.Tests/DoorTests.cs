@@ -98,10 +98,12 @@ public class DoorTests
         }
         Stage.Level();
         Animator sign = Stage.Add<NooCoins>(Stage.Make("NooCoins", 0, 0)).GetComponent<Animator>();
-        Engine.Frame();
+        Engine.Run(3f);
         Stage.Tap(KeyCode.F);
         Assert.True(sign.GetBool("NoCoins"));
-        Engine.Run(2f);
+        Engine.Run(1.9f);
+        Assert.True(sign.GetBool("NoCoins"));
+        Engine.Run(0.2f);
         Assert.False(sign.GetBool("NoCoins"));
     }
 

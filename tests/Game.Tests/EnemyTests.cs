@@ -227,6 +227,20 @@ public class EnemyTests
     }
 
     [Fact]
+    public void TheClonesExplosionSoundStaysQuietWhileTheWhaleEats()
+    {
+        foreach (bool eating in new[] { false, true })
+        {
+            Stage.Level();
+            HealthBarClone.health = 300f;
+            Player.boombsound = eating;
+            Stage.Set(BuildEnemy(typeof(Clone)), ("agroRange", 3f));
+            Engine.Run(2.1f);
+            Assert.Equal(!eating, Stage.Played.Contains("Explosion"));
+        }
+    }
+
+    [Fact]
     public void ABombExplodesOnceAfterItsFuse()
     {
         foreach (Type type in new[] { typeof(BoobmBigGuy), typeof(BoombCucumber) })
