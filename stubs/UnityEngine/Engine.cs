@@ -51,7 +51,6 @@ namespace UnityEngine
         /// </summary>
         public static GameObject Prefab(GameObject obj)
         {
-            obj.prefab = true;
             objects.Remove(obj);
             foreach (Transform child in obj.transform.children)
             {
@@ -150,6 +149,7 @@ namespace UnityEngine
         {
             var map = new Dictionary<Object, Object>();
             GameObject copy = CloneTree(original, map);
+            copy.name = original.name + "(Clone)";
             foreach (Object part in map.Values)
             {
                 for (Type type = part.GetType(); type != typeof(Component) && type != typeof(GameObject); type = type.BaseType)
@@ -168,7 +168,7 @@ namespace UnityEngine
 
         static GameObject CloneTree(GameObject original, Dictionary<Object, Object> map)
         {
-            GameObject copy = new GameObject(original.prefab ? original.name + "(Clone)" : original.name);
+            GameObject copy = new GameObject(original.name);
             copy.tag = original.tag;
             copy.layer = original.layer;
             copy.SetActive(original.activeSelf);

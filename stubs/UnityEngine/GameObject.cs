@@ -6,7 +6,6 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool prefab;
 
         public string tag = "Untagged";
         public int layer;
