@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// These attributes require 3D Rigidbody and CapsuleCollider; the script itself uses the 2D
-/// Rigidbody2D and colliders.
+/// These attributes require the 2D Rigidbody2D and CapsuleCollider2D, as the script uses 2D
+/// physics.
 /// </summary>
-[RequireComponent(typeof(Rigidbody))]
-[RequireComponent(typeof(CapsuleCollider))]
+[RequireComponent(typeof(Rigidbody2D))]
+[RequireComponent(typeof(CapsuleCollider2D))]
 
 public class BigGuy : MonoBehaviour
 {
@@ -49,10 +49,9 @@ public class BigGuy : MonoBehaviour
     {
         // player must be assigned in the Inspector; it is read every frame.
         float distanceToPlayer = Vector2.Distance(transform.position, player.position);
-        if (HealthBarBigGuy.health > 0 && distanceToPlayer < agroRange)
+        if (HealthBarBigGuy.health > 0 && distanceToPlayer < agroRange && Time.time > nexfireTime)
         {
-            // Starts a coroutine every frame while the player is in range. Only the first one
-            // passes the cooldown; the rest just reset state after 1 second.
+            // Starts once the cooldown has passed while the player is in range.
             StartCoroutine(StopAndHitboomb());
         }
         // Health exactly 0 neither attacks nor dies.

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// These attributes require 3D components, although the bomb only uses 2D physics.
+/// These attributes require the 2D components, as the bomb only uses 2D physics.
 /// </summary>
-[RequireComponent(typeof(Rigidbody))]
-[RequireComponent(typeof(CapsuleCollider))]
+[RequireComponent(typeof(Rigidbody2D))]
+[RequireComponent(typeof(CapsuleCollider2D))]
 
 public class BoobmBigGuy : MonoBehaviour
 {

@@ -33,11 +33,10 @@ public class Box : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Checked every frame with no latch, so the sound and activations repeat each frame the
-        // player stays inside.
+        // Checked every frame; the box opens once, while its closed sprite still shows.
         PlayerDetect = Physics2D.OverlapBox(Pos.position, new Vector2(width, height), 0, WhatisPlayer);
 
-        if (PlayerDetect == true)
+        if (PlayerDetect == true && box_falxe.activeSelf)
         {
             SoundManager.PlaySound("Quest");
             box_falxe.SetActive(false);

@@ -80,9 +80,9 @@ public class Clone : MonoBehaviour
 
         float distTOPlayer = Vector2.Distance(transform.position, player.position);
 
-        // This starts every frame while the player is in range. Only a call past the five-second
-        // cooldown drops bombs, but every call restores speed and animation one second later.
-        if (HealthBarClone.health > 0 && distTOPlayer < agroRange)
+        // This starts once the five-second cooldown has passed while the player is in range; the
+        // call drops bombs and restores speed and animation one second later.
+        if (HealthBarClone.health > 0 && distTOPlayer < agroRange && Time.time > nexfireTime2)
         {
             StartCoroutine(SpawnBombs());
         }

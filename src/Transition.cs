@@ -26,9 +26,9 @@ public class Transition : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Stays true every frame after death, so a new one-second Invoke is queued each frame
-        // until the scene reloads.
-        if (HealthBar.health < 1)
+        // Stays true every frame after death; Yespaused lets only the first frame queue the
+        // one-second Invoke.
+        if (HealthBar.health < 1 && !Yespaused)
         {
             Yespaused = true;
             Invoke("OutTransitionInvok", 1f);

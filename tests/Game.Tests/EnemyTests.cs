@@ -223,6 +223,12 @@ public class EnemyTests
             Engine.Frame();
             Assert.Equal(count, Engine.FindAll("Bomb(Clone)").Count);
             Assert.Contains("SpawnBoomb", Stage.Played);
+            if (type != typeof(Cucumber))
+            {
+                // The player stays in range: the ledge pause that follows is not cut short.
+                Engine.Run(4.5f);
+                Assert.Equal(0f, Stage.Field<float>(enemy, "speed"));
+            }
         }
     }
 

@@ -47,5 +47,7 @@ public class PickupTests
         Assert.False(parts[1].activeSelf);
         Assert.True(Box.DesBorrel);
         Assert.Contains("Quest", Stage.Played);
+        Engine.Run(0.5f);
+        Assert.Single(Stage.Played, "Quest");
     }
 }
