@@ -36,7 +36,7 @@ public class Bald : MonoBehaviour
         col2d = GetComponent<BoxCollider2D>();
         rb = GetComponent<Rigidbody2D>();
         anim = GetComponent<Animator>();
-        // Starts in the run animation; StopEnenemy and StopAndHitboomb switch it off and on again.
+        // Starts in the run animation; StopEnemy and StopAndHitboomb switch it off and on again.
         anim.SetBool("BaldRun", true);
         interestingDialog.SetActive(false);
     }
@@ -64,7 +64,7 @@ public class Bald : MonoBehaviour
         {
             if (movingRight)
             {
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 // Rotating 180 degrees on Y flips the facing, which also turns the local-right
                 // Translate into world-left.
                 transform.eulerAngles = new Vector3(0, -180, 0);
@@ -74,7 +74,7 @@ public class Bald : MonoBehaviour
             {
                 // Each turn starts a new pause coroutine; pauses that overlap each set speed back
                 // to 0.58 when they end.
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 transform.eulerAngles = new Vector3(0, 0, 0);
                 movingRight = true;
             }
@@ -118,7 +118,7 @@ public class Bald : MonoBehaviour
         }
     }
 
-    private IEnumerator StopEnenemy()
+    private IEnumerator StopEnemy()
     {
         speed = 0f;
         anim.SetBool("BaldRun", false);

@@ -73,13 +73,13 @@ public class BigGuy : MonoBehaviour
         {
             if (movingRight)
             {
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 transform.eulerAngles = new Vector3(0, -180, 0);
                 movingRight = false;
             }
             else
             {
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 transform.eulerAngles = new Vector3(0, 0, 0);
                 movingRight = true;
             }
@@ -115,7 +115,7 @@ public class BigGuy : MonoBehaviour
         }
     }
 
-    private IEnumerator StopEnenemy()
+    private IEnumerator StopEnemy()
     {
         speed = 0f;
         anim.SetBool("BigGuyRun", false);

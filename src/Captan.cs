@@ -58,7 +58,7 @@ public class Captan : MonoBehaviour
             if (movingRight == true)
             {
                 // Only the right-to-left turn pauses. Turning back to the right happens at once.
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 transform.eulerAngles = new Vector3(0, -180, 0);
                 movingRight = false;
 
@@ -109,7 +109,7 @@ public class Captan : MonoBehaviour
 
         }
     }
-    IEnumerator StopEnenemy()
+    IEnumerator StopEnemy()
     {
          speed = 0;
         anim.SetBool("RunCaptan", false);

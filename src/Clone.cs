@@ -101,14 +101,14 @@ public class Clone : MonoBehaviour
             {
                
                 // Both turns pause here, and speed returns to 1 afterwards.
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 transform.eulerAngles = new Vector3(0, -180, 0);
                 movingRight = false;
 
             }
             else
             {
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
 
                 transform.eulerAngles = new Vector3(0, 0, 0);
                 movingRight = true;
@@ -161,7 +161,7 @@ public class Clone : MonoBehaviour
 
 
     }
-    IEnumerator StopEnenemy()
+    IEnumerator StopEnemy()
     {
          speed = 0;
         anim.SetBool("CloneRun", false);

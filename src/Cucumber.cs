@@ -18,7 +18,7 @@ public class Cucumber : MonoBehaviour
     public int RanTimerLow = 3;
     private BoxCollider2D col2d;
 
-    private CapsuleCollider2D cir2d;
+    private CapsuleCollider2D cap2d;
     public float force;
     public float fieldofImpact;
     public float cooldowntime = 3f;
@@ -32,7 +32,7 @@ public class Cucumber : MonoBehaviour
     private void Start()
     {
         sprite = GetComponent<SpriteRenderer>();
-        cir2d = GetComponent<CapsuleCollider2D>();
+        cap2d = GetComponent<CapsuleCollider2D>();
         col2d = GetComponent<BoxCollider2D>();
 
 
@@ -57,7 +57,7 @@ public class Cucumber : MonoBehaviour
             // and falling; this block runs every frame after death.
             sprite.sortingOrder = 14;           
             rb.isKinematic = true;
-            cir2d.isTrigger = true;
+            cap2d.isTrigger = true;
             col2d.isTrigger = true;
           
             anim.SetTrigger("CucumberDead");
@@ -85,7 +85,7 @@ public class Cucumber : MonoBehaviour
             if (movingRight == true)
             {
                 // The pause only happens on the right-to-left turn; the other turn is instant.
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
                 transform.eulerAngles = new Vector3(0, -180, 0);
                 movingRight = false;
             }
@@ -140,7 +140,7 @@ public class Cucumber : MonoBehaviour
     /// Coroutine: stops, waits a random whole number of seconds, then resumes at a fixed 0.58
     /// instead of the inspector speed.
     /// </summary>
-    IEnumerator StopEnenemy()
+    IEnumerator StopEnemy()
     {
         speed = 0;
         SoundManager.PlaySound("Cucumber");
@@ -170,10 +170,10 @@ public class Cucumber : MonoBehaviour
             Collider2D[] collider2Ds = Physics2D.OverlapCircleAll(transform.position, fieldofImpact, layerHit);
             foreach (Collider2D collider in collider2Ds)
             {
-                Vector2 distancdeVector = collider.transform.position - transform.position;
+                Vector2 distanceVector = collider.transform.position - transform.position;
                 // Force grows with distance: a body 2 units away gets twice the push of one 1 unit
                 // away. Every collider on layerHit needs a Rigidbody2D.
-                collider.GetComponent<Rigidbody2D>().AddForce(distancdeVector * force);
+                collider.GetComponent<Rigidbody2D>().AddForce(distanceVector * force);
 
             }
             nexfireTime = Time.time + cooldowntime;

@@ -7,7 +7,7 @@ public class SoundManager : MonoBehaviour
     /// Clips are static so any script can call PlaySound without holding a reference; they stay
     /// null until some SoundManager's Start has run.
     /// </summary>
-    public static AudioClip coinsound, jumpplayer, Explosion, OpedDoor, LockedDoor , spawnBoomb, hitPlayer, hitPlayer2, CaptanSound,baldSound
+    public static AudioClip coinsound, jumpplayer, Explosion, OpenDoor, LockedDoor , spawnBoomb, hitPlayer, hitPlayer2, CaptanSound,baldSound
         ,PirateHit , Transitions , Cucumbers , whal , boombplus , cannon , questDone , Clone;
     /// <summary>
     /// Shared by every caller; if two SoundManagers exist, the last one to start wins.
@@ -20,7 +20,7 @@ public class SoundManager : MonoBehaviour
         coinsound = Resources.Load<AudioClip>("PickUpCoin");
         jumpplayer = Resources.Load<AudioClip>("JumpPlayer");
         Explosion = Resources.Load<AudioClip>("Explosion");
-        OpedDoor = Resources.Load<AudioClip>("OpenDoor");
+        OpenDoor = Resources.Load<AudioClip>("OpenDoor");
         LockedDoor = Resources.Load<AudioClip>("LockedDoor");
         spawnBoomb = Resources.Load<AudioClip>("SpawnBoomb");
         hitPlayer = Resources.Load<AudioClip>("HitPlayer");
@@ -69,7 +69,7 @@ public class SoundManager : MonoBehaviour
                 audioSrc.PlayOneShot(Explosion);
                 break;
             case "OpenDoor":
-                audioSrc.PlayOneShot(OpedDoor);
+                audioSrc.PlayOneShot(OpenDoor);
                 break;
             case "LockedDoor":
                 audioSrc.PlayOneShot(LockedDoor);

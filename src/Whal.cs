@@ -53,7 +53,7 @@ public class Whal : MonoBehaviour
         {
             if (movingRight == true)
             {
-                StartCoroutine(StopEnenemy());
+                StartCoroutine(StopEnemy());
 
 
                 transform.eulerAngles = new Vector3(0, -180, 0);
@@ -106,7 +106,7 @@ public class Whal : MonoBehaviour
     /// Pauses 3 to 5 whole seconds with the defaults (the int Random.Range excludes the upper
     /// bound), then resumes at a fixed 0.58.
     /// </summary>
-    IEnumerator StopEnenemy()
+    IEnumerator StopEnemy()
     {
         speed = 0;
         anim.SetBool("WhalRun", false);
