@@ -24,7 +24,7 @@ public class Captan : MonoBehaviour
     void Start()
     {
         Dialog.SetActive(false);
-        sprite = GetComponent<SpriteRenderer>(); ;
+        sprite = GetComponent<SpriteRenderer>();
         col2d = GetComponent<BoxCollider2D>();
         rb =  GetComponent<Rigidbody2D>();
         anim = GetComponent<Animator>();

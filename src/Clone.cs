@@ -50,7 +50,7 @@ public class Clone : MonoBehaviour
     void Start()
     {
         Dialog.SetActive(false);
-        sprite = GetComponent<SpriteRenderer>(); ;
+        sprite = GetComponent<SpriteRenderer>();
         col2d = GetComponent<BoxCollider2D>();
         rb =  GetComponent<Rigidbody2D>();
         anim = GetComponent<Animator>();

@@ -48,13 +48,12 @@ public class SoundManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Keys match the Resources file names, except "BiGuySound", which plays baldSound. Unknown
-    /// names fall through and play nothing.
+    /// Keys match the Resources file names; "BiGuySound" plays baldSound. Unknown names fall
+    /// through and play nothing.
     /// </summary>
     public static void PlaySound (string clip)
     {
-        // Transitions, cannon's siblings aside, are never loaded or played here: no case exists
-        // for Transitions.
+        // Transitions is never loaded or played here: no case exists for it.
         switch (clip)
         {
             case "PickUpCoin":

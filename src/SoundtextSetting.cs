@@ -39,7 +39,7 @@ public class SoundtextSetting : MonoBehaviour
         soundtextSetting.text = "Sounds";
         Russia = false;
         Text1Language.Nextlanguage = 1;
-        // A values other than 1 or 2 never reach here, so they leave the label text unchanged.
+        // Values other than 1 or 2 never reach here, so they leave the label text unchanged.
         PlayerPrefs.SetInt("language1", Text1Language.Nextlanguage);
     }
 
